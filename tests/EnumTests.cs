@@ -35,6 +35,7 @@ public class EnumTests
         Assert.Equal("Red", Shade.Zed.GetDescription());
         Assert.Equal("Green", Shade.Green.GetDescription());
         Assert.Equal("Plain", Shade.Plain.GetDescription());
+        Assert.Equal("Read, Run", (Access.Read | Access.Run).GetDescription());
     }
 
     [Fact]
@@ -42,6 +43,7 @@ public class EnumTests
     {
         Assert.Equal(2, Shade.Zed.GetOrder());
         Assert.Equal(int.MaxValue, Shade.Green.GetOrder());
+        Assert.Equal(int.MaxValue, ((Shade)9).GetOrder());
     }
 
     [Fact]
